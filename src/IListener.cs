@@ -1,0 +1,4 @@
+public interface IListener
+{
+    void IPlay();
+}
